@@ -1066,4 +1066,12 @@ namespace PririZa
 		public _VG_IRRIGATION_VALVE_TABLE_SET_VG_ variantgroup2;
 		public _VG_IRRIGATION_VALVE_TABLE_SET_VG_ variantgroup3;
 	}
+
+	public struct _VG_IRRIGATION_VALVE_TABLE_REPORT_VG_
+	{
+	}
+
+	public struct _VG_IRRIGATION_VALVE_TABLE_SET_VG_
+	{
+	}
 }

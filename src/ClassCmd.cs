@@ -919,4 +919,12 @@ namespace PririZa
 		public Byte cmdClass;
 		public Byte cmd;
 	}
+
+	public struct _VG_RATE_TBL_CURRENT_DATA_REPORT_VG_
+	{
+	}
+
+	public struct _VG_RATE_TBL_HISTORICAL_DATA_REPORT_VG_
+	{
+	}
 }

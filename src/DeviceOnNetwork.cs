@@ -352,6 +352,9 @@ namespace PririZa
 
         private void Refresh_button_Click(object sender, EventArgs e)
         {
+            // Emptied here, the list is filled afresh by the search thread's next scan.
+            GlobalVars.num_ni = 0;
+            displayDevices();
         }
 
         private void DeviceOnNetwork_FormClosing(object sender, FormClosingEventArgs e)

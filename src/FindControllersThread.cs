@@ -448,10 +448,16 @@ namespace PririZa
                             Logit(output);
                             output = string.Format("    --- IsTransient: {0}", ip.IsTransient);
                             Logit(output);
-                            output = string.Format("    --- PrefixOrigin: {0}", ip.PrefixOrigin.ToString());
-                            Logit(output);
-                            output = string.Format("    --- SuffixOrigin: {0}", ip.SuffixOrigin.ToString());
-                            Logit(output);
+                            try
+                            {   // Mono does not implement these two
+                                output = string.Format("    --- PrefixOrigin: {0}", ip.PrefixOrigin.ToString());
+                                Logit(output);
+                                output = string.Format("    --- SuffixOrigin: {0}", ip.SuffixOrigin.ToString());
+                                Logit(output);
+                            }
+                            catch (NotImplementedException)
+                            {
+                            }
                             output = string.Format("    --- IPv4Mask: {0}", ip.IPv4Mask.ToString());
                             Logit(output);
                             

@@ -361,4 +361,12 @@ namespace PririZa
 		public byte numberOfSupportedScheduleBlocks;
 	}
 
+	public struct _VG_SCHEDULE_SUPPORTED_REPORT_V3_VG_
+	{
+	}
+
+	public struct _VG_SCHEDULE_SUPPORTED_REPORT_VG_
+	{
+	}
+
 }

@@ -107,4 +107,12 @@ namespace PririZa
 		public byte properties2;
 	}
 
+	public struct _VG_SCREEN_MD_REPORT_4byte_V2_VG_
+	{
+	}
+
+	public struct _VG_SCREEN_MD_REPORT_4byte_VG_
+	{
+	}
+
 }

@@ -189,4 +189,8 @@ namespace PririZa
 		public byte properties1;
 	}
 
+	public struct _VG_SECURITY_2_MESSAGE_ENCAPSULATION_4byte_VG_
+	{
+	}
+
 }

@@ -348,6 +348,24 @@ namespace PririZa
         }
 
         //*******************************************************************************
+        //  <calCRC32>
+        //  <Description> The standard CRC-32 (reflected polynomial 0xEDB88320, start and final
+        //  XOR 0xFFFFFFFF) of a whole firmware image</Description>
+        //  </calCRC32>
+        //*******************************************************************************
+        public static UInt32 calCRC32(byte[] data)
+        {
+            UInt32 crc = 0xFFFFFFFF;
+            foreach (byte b in data)
+            {
+                crc ^= b;
+                for (int j = 0; j < 8; j++)
+                    crc = ((crc & 1) != 0) ? ((crc >> 1) ^ 0xEDB88320) : (crc >> 1);
+            }
+            return crc ^ 0xFFFFFFFF;
+        }
+
+        //*******************************************************************************
         //  <calCRC>
         //  <Description> Calculates the CRC of an incoming byte array</Description>
         //	<Creation_Date>3/28/07</Creation_Date>

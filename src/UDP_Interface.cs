@@ -2202,6 +2202,94 @@ namespace PririZa
             } while (true);
         }
 
+        /// <summary>
+        /// After an accepted request the controller asks for the image with Update MD Gets (0x05); each
+        /// is answered with Update MD Reports (0x06) until its Status Report (0x07), whose status is
+        /// returned (0 when the controller stops answering). progress gets the bytes sent so far.
+        /// </summary>
+        public static byte UDP_sendFirmwareFragments(byte[] image, ushort fragmentsize, Action<int> progress)
+        {
+            TakeKA_Mutex();
+
+            int size, counter, count, report, offset, len;
+            ushort crc;
+            _ZW_COMMAND_ZIP_PACKET_1byte_V2_FRAME_ ack_v2 = new _ZW_COMMAND_ZIP_PACKET_1byte_V2_FRAME_();
+            RENLAREX_HDR_FRAME ztmh = new RENLAREX_HDR_FRAME();
+
+            ztmh.NodeID = GlobalVars.Controller_NodeID;
+            ztmh.spare1 = 0;
+            ztmh.spare2 = 0;
+            Support.StructureToByteArray(ztmh, ref GlobalVars.ZWP_tx_packet, 0);
+
+            counter = 3;                 // max tries for each packet
+            do
+            {
+                if (UDP_RxPacket(GlobalVars.ZWP_rx_packet, 0x7A, 0x05, true) == 0 || GlobalVars.ZWP_rx_packet[10] != 0x7A)
+                {
+                    counter--;              // wait again
+                    if (counter <= 0)
+                    {
+                        GiveKA_Mutex();
+                        return 0;
+                    }
+                    continue;
+                }
+                if (GlobalVars.ZWP_rx_packet[11] == 0x07)           // Status Report
+                {
+                    Logit(string.Format("Firmware update status: {0:X2}", GlobalVars.ZWP_rx_packet[12]));
+                    GiveKA_Mutex();
+                    return GlobalVars.ZWP_rx_packet[12];
+                }
+                if (GlobalVars.ZWP_rx_packet[11] != 0x05)
+                    continue;
+
+                count = GlobalVars.ZWP_rx_packet[12];
+                report = ((GlobalVars.ZWP_rx_packet[13] & 0x7F) << 8) | GlobalVars.ZWP_rx_packet[14];
+                for (; count > 0 && report >= 1; count--, report++)
+                {
+                    offset = (report - 1) * fragmentsize;
+                    if (offset >= image.Length)
+                        break;
+                    len = Math.Min(fragmentsize, image.Length - offset);
+
+                    ack_v2.cmdClass = 0x23;
+                    ack_v2.cmd = 0x02;
+                    ack_v2.properties1 = 0x80;
+                    ack_v2.properties2 = 0x50;
+                    ack_v2.seqNo = Support.Next_ZWPseqno();
+                    ack_v2.properties3 = 0;
+                    ack_v2.properties4 = 0;
+                    Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
+
+                    GlobalVars.ZWP_tx_packet[10] = 0x7A;
+                    GlobalVars.ZWP_tx_packet[11] = 0x06;
+                    GlobalVars.ZWP_tx_packet[12] = (byte)(((offset + len == image.Length) ? 0x80 : 0x00) | ((report >> 8) & 0x7F));
+                    GlobalVars.ZWP_tx_packet[13] = (byte)(report & 0xFF);
+                    Array.Copy(image, offset, GlobalVars.ZWP_tx_packet, 14, len);
+                    crc = Support.calCRC(GlobalVars.ZWP_tx_packet, 4 + len, 10);
+                    GlobalVars.ZWP_tx_packet[14 + len] = (byte)(crc >> 8);
+                    GlobalVars.ZWP_tx_packet[15 + len] = (byte)(crc & 0xFF);
+                    size = 16 + len;
+
+                    if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
+                    {
+                        Logit(string.Format("UDP_sendFirmwareFragments {0}: Error UDP_TxPacket()", report));
+                        counter--;              // try again
+                        if (counter <= 0)
+                        {
+                            GiveKA_Mutex();
+                            return 0;
+                        }
+                        count++;
+                        report--;
+                        continue;
+                    }
+                    counter = 3;
+                    progress(offset + len);
+                }
+            } while (true);
+        }
+
         public static _ZW_PROTECTION_REPORT_FRAME_ getProtection(byte nodeID, byte node_index)
         {
             int size, counter;

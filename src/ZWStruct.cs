@@ -1,6 +1,74 @@
 using System.Runtime.InteropServices;
 namespace PririZa
 {
+    public struct _ZW_FIRMWARE_MD_GET_V4_FRAME_
+    {
+        public byte cmdClass;
+        public byte cmd;
+    }
+    /// <summary>
+    /// Only the fields up to the maximum fragment size are mapped; the firmware targets that may
+    /// follow them are not read.
+    /// </summary>
+    public struct _ZW_FIRMWARE_MD_REPORT_4byte_V4_FRAME_
+    {
+        public byte cmdClass;
+        public byte cmd;
+        public byte manufacturerId1;
+        public byte manufacturerId2;
+        public byte firmware0Id1;
+        public byte firmware0Id2;
+        public byte firmware0Checksum1;
+        public byte firmware0Checksum2;
+        public byte firmwareUpgradable;
+        public byte numberOfFirmwareTargets;
+        public byte maxFragmentSize1;
+        public byte maxFragmentSize2;
+    }
+    /// <summary>
+    /// The standard request get with the image's CRC-32 added after properties1, high byte first.
+    /// </summary>
+    public struct _RENLAREX_ZW_FIRMWARE_UPDATE_MD_REQUEST_GET_V4_FRAME_
+    {
+        public byte cmdClass;
+        public byte cmd;
+        public byte manufacturerId1;
+        public byte manufacturerId2;
+        public byte firmwareId1;
+        public byte firmwareId2;
+        public byte checksum1;
+        public byte checksum2;
+        public byte firmwareTarget;
+        public byte fragmentSize1;
+        public byte fragmentSize2;
+        public byte properties1;
+        public byte crc32_1;
+        public byte crc32_2;
+        public byte crc32_3;
+        public byte crc32_4;
+    }
+    public struct _ZW_FIRMWARE_UPDATE_MD_REQUEST_REPORT_V4_FRAME_
+    {
+        public byte cmdClass;
+        public byte cmd;
+        public byte status;
+    }
+    public struct _ZW_MANUFACTURER_SPECIFIC_GET_V2_FRAME_
+    {
+        public byte cmdClass;
+        public byte cmd;
+    }
+    public struct _ZW_MANUFACTURER_SPECIFIC_REPORT_V2_FRAME_
+    {
+        public byte cmdClass;
+        public byte cmd;
+        public byte manufacturerId1;
+        public byte manufacturerId2;
+        public byte productTypeId1;
+        public byte productTypeId2;
+        public byte productId1;
+        public byte productId2;
+    }
     /// <summary>
     /// Every field in these frame types is a byte, so the default sequential layout has no padding.
     /// Field order is the byte order on the wire, and Marshal.SizeOf gives the frame length. This
@@ -1123,6 +1191,174 @@ namespace PririZa
         public byte data2;
         public byte data3;
         public byte data4;
+    }
+    /// <summary>
+    /// The three header bytes that precede the Z/IP header in every packet to and from the
+    /// controller. spare1 = 1 asks for secure addressing.
+    /// </summary>
+    public struct RENLAREX_HDR_FRAME
+    {
+        public byte NodeID;
+        public byte spare1;
+        public byte spare2;
+    }
+    /// <summary>
+    /// Manufacturer proprietary frames (0x91) start with the two manufacturer id bytes and then
+    /// the RENLAREX_classcmd command code.
+    /// </summary>
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_VERSION_GET_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_NODE_ID_GET_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_DEVICE_TYPE_GET_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_DEVICE_NAME_GET_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_MAC_GET_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_DHCP_SET_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_REBOOT_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_VERSION_REPORT_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+        public byte ver;
+        public byte subver;
+        public byte rev;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_NODE_ID_REPORT_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+        public byte nodeID;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_DEVICE_TYPE_REPORT_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+        public byte devtype;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_DEVICE_NAME_SET_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+        public byte[] devname;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_DEVICE_NAME_REPORT_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+        [MarshalAs(UnmanagedType.ByValArray, SizeConst = 33)]
+        public byte[] devname;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_MAC_SET_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+        public byte mac5;
+        public byte mac4;
+        public byte mac3;
+        public byte mac2;
+        public byte mac1;
+        public byte mac0;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_MAC_REPORT_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+        public byte mac5;
+        public byte mac4;
+        public byte mac3;
+        public byte mac2;
+        public byte mac1;
+        public byte mac0;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_STATIC_IP_SET_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+        public byte ip3;
+        public byte ip2;
+        public byte ip1;
+        public byte ip0;
+        public byte nm3;
+        public byte nm2;
+        public byte nm1;
+        public byte nm0;
+        public byte gw3;
+        public byte gw2;
+        public byte gw1;
+        public byte gw0;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_SET_RF_MODE_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+        public byte rfmode;
+    }
+    public struct _RENLAREX_MANUFACTURER_PROPRIETARY_SET_PROGMODE_FRAME_
+    {
+        public byte cmdClass;
+        public byte mfg_id1;
+        public byte mfg_id2;
+        public byte cmd;
+        public byte progmode;
     }
     public struct _ZW_PROTECTION_EC_GET_V2_FRAME_
     {

@@ -1295,5 +1295,25 @@ namespace PririZa
         public byte bitMask1;
     }
 
+    public struct _VG_SIMPLE_AV_CONTROL_SET_VG_
+    {
+    }
+
+    public struct _VG_STATISTICS_REPORT_4byte_VG_
+    {
+    }
+
+    public struct _VG_SWITCH_COLOR_SET_V2_VG_
+    {
+    }
+
+    public struct _VG_SWITCH_COLOR_SET_V3_VG_
+    {
+    }
+
+    public struct _VG_SWITCH_COLOR_SET_VG_
+    {
+    }
+
     #pragma warning restore 1591
 }

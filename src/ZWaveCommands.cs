@@ -1043,4 +1043,20 @@ namespace PririZa
 		public byte configurationValue3;
 		public byte configurationValue4;
 	}
+
+	public struct _VG_CONFIGURATION_BULK_REPORT_4byte_V2_VG_
+	{
+	}
+
+	public struct _VG_CONFIGURATION_BULK_REPORT_4byte_V3_VG_
+	{
+	}
+
+	public struct _VG_CONFIGURATION_BULK_SET_4byte_V2_VG_
+	{
+	}
+
+	public struct _VG_CONFIGURATION_BULK_SET_4byte_V3_VG_
+	{
+	}
 }

@@ -627,6 +627,26 @@ namespace PririZa
 		public byte parameterMask4;
 	}
 
+	/// <summary>
+	/// The 7-byte Z/IP header (HDR.ZIP_HDR_LEN) that follows the RENLAREX header.
+	/// </summary>
+	public struct _ZW_COMMAND_ZIP_PACKET_1byte_V2_FRAME_
+	{
+		public byte cmdClass;
+		public byte cmd;
+		public byte properties1;
+		public byte properties2;
+		public byte seqNo;
+		public byte properties3;
+		public byte properties4;
+	}
+
+	public struct _ZW_COMMON_FRAME_
+	{
+		public byte cmdClass;
+		public byte cmd;
+	}
+
 	public struct _ZW_ZIP_INV_NODE_SOLICITATION_FRAME_
 	{
 		public byte cmdClass;
@@ -920,4 +940,12 @@ namespace PririZa
 		public byte bTxCalibration2;
 	}
 	#endregion
+
+	public struct _VG_VERSION_REPORT_V2_VG_
+	{
+	}
+
+	public struct _VG_WINDOW_COVERING_SET_VG_
+	{
+	}
 }
