@@ -104,12 +104,15 @@ namespace PririZa
                 if (UDP_Interface.UDP_getControllerFirmwareInfo(0))
                 {
                     byte ver = GlobalVars.Controller_version, subver = GlobalVars.Controller_subversion, rev = GlobalVars.Controller_revision;
-                    if (UDP_Interface.version_at_least(1, 0, 18, ver, subver, rev) && UDP_Interface.UDP_getManufacturerProprietaryGetDeviceType(ref devtype))
-                        GlobalVars.Controller_Type = devtype;
-                    if (UDP_Interface.version_at_least(1, 0, 30, ver, subver, rev) && UDP_Interface.UDP_getManufacturerProprietaryDeviceName(ref devname))
-                        GlobalVars.devicename = devname;
-                    if (UDP_Interface.UDP_getManufacturerProprietaryGetMac(ref mac))
-                        GlobalVars.ZW_MAC = string.Format("{0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}", mac[0], mac[1], mac[2], mac[3], mac[4], mac[5]);
+                    // Device type from 1.0.18 on, name from 1.0.30 on; what is not read stays 0 or empty
+                    if (UDP_Interface.version_at_least(1, 0, 18, ver, subver, rev))
+                        UDP_Interface.UDP_getManufacturerProprietaryGetDeviceType(ref devtype);
+                    if (UDP_Interface.version_at_least(1, 0, 30, ver, subver, rev))
+                        UDP_Interface.UDP_getManufacturerProprietaryDeviceName(ref devname);
+                    UDP_Interface.UDP_getManufacturerProprietaryGetMac(ref mac);
+                    GlobalVars.Controller_Type = devtype;
+                    GlobalVars.devicename = devname;
+                    GlobalVars.ZW_MAC = string.Format("{0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}", mac[0], mac[1], mac[2], mac[3], mac[4], mac[5]);
                     GlobalVars.Controller_IP = GlobalVars.network_adapters[GlobalVars.adapter_inuse].ZWdeviceIP;
                     GlobalVars.connectedtoController = true;
                 }
@@ -154,14 +157,14 @@ namespace PririZa
         //================================================================================================
         // Step 2: the controller's settings
         //================================================================================================
-        private void ShowResult(Label label, string what, bool taken)
+        private void ShowResult(string what, bool taken)
         {
-            label.Text = what + (taken ? ": done." : ": the controller did not take it.");
+            Settings_label.Text = what + (taken ? ": done." : ": the controller did not take it.");
         }
 
         internal void SetName_button_Click(object sender, EventArgs e)
         {
-            ShowResult(Settings_label, "Device name", UDP_Interface.UDP_setManufacturerProprietaryDeviceName(Name_textBox.Text));
+            ShowResult("Device name", UDP_Interface.UDP_setManufacturerProprietaryDeviceName(Name_textBox.Text));
         }
 
         /// <summary>
@@ -180,7 +183,7 @@ namespace PririZa
             if (DHCP_radioButton.Checked)
             {
                 GlobalVars.useStaticIP = false;
-                ShowResult(Settings_label, "DHCP", UDP_Interface.UDP_setManufacturerProprietarySetDHCP());
+                ShowResult("DHCP", UDP_Interface.UDP_setManufacturerProprietarySetDHCP());
                 return;
             }
             byte[] ip = ParseIPv4(IP_textBox.Text), nm = ParseIPv4(Netmask_textBox.Text), gw = ParseIPv4(Gateway_textBox.Text);
@@ -194,7 +197,7 @@ namespace PririZa
             GlobalVars.netmask_3 = nm[0]; GlobalVars.netmask_2 = nm[1]; GlobalVars.netmask_1 = nm[2]; GlobalVars.netmask_0 = nm[3];
             GlobalVars.gateway_3 = gw[0]; GlobalVars.gateway_2 = gw[1]; GlobalVars.gateway_1 = gw[2]; GlobalVars.gateway_0 = gw[3];
             byte[] settings = ip.Concat(nm).Concat(gw).ToArray();
-            ShowResult(Settings_label, "Static IP", UDP_Interface.UDP_setManufacturerProprietarySetStaticIP(settings));
+            ShowResult("Static IP", UDP_Interface.UDP_setManufacturerProprietarySetStaticIP(settings));
         }
 
         internal void SetMac_button_Click(object sender, EventArgs e)
@@ -209,22 +212,22 @@ namespace PririZa
                 MessageBox.Show(this, "The MAC address must be six hex bytes, as 00-1A-2B-3C-4D-5E.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            ShowResult(Settings_label, "MAC address", UDP_Interface.UDP_setManufacturerProprietarySetMac(mac));
+            ShowResult("MAC address", UDP_Interface.UDP_setManufacturerProprietarySetMac(mac));
         }
 
         internal void SetRFMode_button_Click(object sender, EventArgs e)
         {
-            ShowResult(Settings_label, "RF mode", UDP_Interface.UDP_ManufacturerProprietarySetRFMode((byte)RFMode_numeric.Value));
+            ShowResult("RF mode", UDP_Interface.UDP_ManufacturerProprietarySetRFMode((byte)RFMode_numeric.Value));
         }
 
         internal void SetProgMode_button_Click(object sender, EventArgs e)
         {
-            ShowResult(Settings_label, "Programming mode", UDP_Interface.UDP_ManufacturerProprietarySetProgMode((byte)ProgMode_numeric.Value));
+            ShowResult("Programming mode", UDP_Interface.UDP_ManufacturerProprietarySetProgMode((byte)ProgMode_numeric.Value));
         }
 
         internal void Reboot_button_Click(object sender, EventArgs e)
         {
-            ShowResult(Settings_label, "Reboot", UDP_Interface.UDP_setManufacturerProprietaryReboot());
+            ShowResult("Reboot", UDP_Interface.UDP_setManufacturerProprietaryReboot());
         }
 
         //================================================================================================

@@ -58,6 +58,29 @@ namespace PririZa.Tests
         }
 
         [Fact]
+        public void TheListShowsOnlyTheLaunchersDeviceTypeUnlessDebugging()
+        {
+            GlobalVars.who_started_me = GlobalVars.PC_STRING_NAME;
+            using (DeviceOnNetwork dialog = new DeviceOnNetwork(Network.Form))
+            {
+                dialog.Show();
+                ListView list = Network.Find<ListView>(dialog, "Devices_listView");
+                Network.Find<Button>(dialog, "Refresh_button").PerformClick();
+                Network.Pump(() => GlobalVars.num_ni > 0, 30);
+                Assert.Equal(1, GlobalVars.num_ni);
+                Assert.Empty(list.Items);
+
+                GlobalVars.DEBUG_Mode = true;
+                Network.Find<Button>(dialog, "Refresh_button").PerformClick();
+                Network.Pump(() => list.Items.Count > 0, 30);
+                Assert.Single(list.Items);
+                dialog.Close();
+            }
+            GlobalVars.who_started_me = GlobalVars.ID_STRING_NAME;
+            GlobalVars.DEBUG_Mode = false;
+        }
+
+        [Fact]
         public void ConnectingReadsTheControllersIdentity()
         {
             GlobalVars.connectedtoController = false;
@@ -214,7 +237,7 @@ namespace PririZa.Tests
             int mark = Network.Mark();
             _ZW_FIRMWARE_UPDATE_MD_REQUEST_REPORT_V4_FRAME_ refused = UDP_Interface.UDP_startFirmwareUpgrade(0x1234, 41, 0, 0x00, 0x01, 0);
             Assert.Equal(0x7A, refused.cmdClass);
-            Assert.NotEqual(0xFF, refused.status);
+            Assert.Equal(0x02, refused.status);
             Assert.DoesNotContain(Network.SaidSince(mark), l => l.StartsWith("fragment") || l.StartsWith("firmware received"));
         }
 
