@@ -215,14 +215,27 @@ namespace PririZa
             ShowResult("MAC address", UDP_Interface.UDP_setManufacturerProprietarySetMac(mac));
         }
 
+        /// <summary>
+        /// The number the box shows. Mono's NumericUpDown can leave Value behind the text typed into
+        /// it, so the text is taken in as the box itself takes it: kept within its range, and the
+        /// last value kept when the text is no number.
+        /// </summary>
+        private static byte ShownValue(NumericUpDown numeric)
+        {
+            decimal typed;
+            if (decimal.TryParse(numeric.Text, out typed))
+                numeric.Value = Math.Min(Math.Max(typed, numeric.Minimum), numeric.Maximum);
+            return (byte)numeric.Value;
+        }
+
         internal void SetRFMode_button_Click(object sender, EventArgs e)
         {
-            ShowResult("RF mode", UDP_Interface.UDP_ManufacturerProprietarySetRFMode((byte)RFMode_numeric.Value));
+            ShowResult("RF mode", UDP_Interface.UDP_ManufacturerProprietarySetRFMode(ShownValue(RFMode_numeric)));
         }
 
         internal void SetProgMode_button_Click(object sender, EventArgs e)
         {
-            ShowResult("Programming mode", UDP_Interface.UDP_ManufacturerProprietarySetProgMode((byte)ProgMode_numeric.Value));
+            ShowResult("Programming mode", UDP_Interface.UDP_ManufacturerProprietarySetProgMode(ShownValue(ProgMode_numeric)));
         }
 
         internal void Reboot_button_Click(object sender, EventArgs e)

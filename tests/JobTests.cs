@@ -184,9 +184,10 @@ namespace PririZa.Tests
         {
             ZPUdateForm form = Network.Connected();
             int mark = Network.Mark();
-            form.RFMode_numeric.Value = 2;
+            // Typed into each box's own text box, as a user does
+            form.RFMode_numeric.Controls.OfType<TextBox>().Single().Text = "2";
             form.SetRFMode_button_Click(null, EventArgs.Empty);
-            form.ProgMode_numeric.Value = 1;
+            form.ProgMode_numeric.Controls.OfType<TextBox>().Single().Text = "1";
             form.SetProgMode_button_Click(null, EventArgs.Empty);
             var said = Network.SaidSince(mark, "programming mode set");
             Assert.Contains("RF mode set: 2", said);
