@@ -216,9 +216,9 @@ namespace PririZa
             displayDevices();
 
             new_adapter = -1;            
-            // An adapter_inuse of -1 or greater than num_ni is treated as no adapter. Otherwise it
-            // becomes the preselected choice.
-            if (GlobalVars.adapter_inuse == -1 || GlobalVars.adapter_inuse > GlobalVars.num_ni)
+            // An adapter_inuse of -1, or num_ni or more (past the last entry), is treated as no
+            // adapter. Otherwise it becomes the preselected choice.
+            if (GlobalVars.adapter_inuse == -1 || GlobalVars.adapter_inuse >= GlobalVars.num_ni)
             {
                 GlobalVars.adapter_inuse = -1;
             }

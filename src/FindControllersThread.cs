@@ -604,10 +604,11 @@ namespace PririZa
                                                             output = string.Format("    Remote MAC: {0}", mac2);
                                                             Logit(output);
 
-                                                            // The local adapter's MAC, formatted the same way,
-                                                            // is what the duplicate check compares against.
+                                                            // The local adapter's MAC, formatted the same way
+                                                            // (whatever its length), is what the duplicate check
+                                                            // compares against.
                                                             results_mac = adapter.GetPhysicalAddress().GetAddressBytes();
-                                                            string tempmac = string.Format("{0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}", results_mac[0], results_mac[1], results_mac[2], results_mac[3], results_mac[4], results_mac[5]);
+                                                            string tempmac = BitConverter.ToString(results_mac);
 
                                                             // The array holds at most 20 entries; once full,
                                                             // later responders are ignored rather than

@@ -298,7 +298,7 @@ namespace PririZa
             // since each byte is folded in the same way.
             int bytes_to_read = 500;
             byte[] ubar = new byte[bytes_to_read];
-            System.IO.FileStream fs;
+            System.IO.FileStream fs = null;
             try
             {
                 // Set before opening, so totalsize reads 0 if the open fails.
@@ -342,7 +342,10 @@ namespace PririZa
             {
                 // On a read or open failure the size is reported as 0; the returned CRC is then
                 // whatever had been accumulated, so callers should treat a size of 0 as failure.
+                // A file that was opened is closed here too, so it is not left locked.
                 totalsize = 0;
+                if (fs != null)
+                    fs.Close();
             }
             return crc;
         }
@@ -670,7 +673,7 @@ namespace PririZa
             // hold index plus that size.
             int mytestint = System.Runtime.InteropServices.Marshal.SizeOf(obj);
             IntPtr i = System.Runtime.InteropServices.Marshal.AllocHGlobal(mytestint);
-            System.Runtime.InteropServices.Marshal.StructureToPtr(obj, i, true);
+            System.Runtime.InteropServices.Marshal.StructureToPtr(obj, i, false);
             System.Runtime.InteropServices.Marshal.Copy(i, bytearray, index, mytestint);
             // The temporary unmanaged buffer is freed after the copy; bytearray holds the only
             // copy of the bytes.

@@ -123,7 +123,7 @@ namespace PririZa
                         byte ver, subver, rev;
                         ver = subver = rev = 0;
                         status = UDP_getManufacturerProprietaryGetVersion(ref ver, ref subver, ref rev);
-                        if (status && (ver >= 1) && (subver >= 0) && (rev >= 18))
+                        if (status && version_at_least(1, 0, 18, ver, subver, rev))
                         {
                             if (UDP_getManufacturerProprietaryGetDeviceType(ref mfg_devtype))
                             {
@@ -141,7 +141,7 @@ namespace PririZa
                 UDP_CloseSocket();
             }
             GlobalVars.adapter_inuse = orig_adapter;
-            if ((GlobalVars.adapter_inuse >= 0) && (GlobalVars.adapter_inuse <= GlobalVars.num_ni))
+            if ((GlobalVars.adapter_inuse >= 0) && (GlobalVars.adapter_inuse < GlobalVars.num_ni))
                 UDP_OpenSocket(true);
         }
 
@@ -167,7 +167,7 @@ namespace PririZa
                             byte ver, subver, rev;
                             ver = subver = rev = 0;
                             status = UDP_getManufacturerProprietaryGetVersion(ref ver, ref subver, ref rev);
-                            if (status && (ver >= 1) && (subver >= 0) && (rev >= 18))
+                            if (status && version_at_least(1, 0, 18, ver, subver, rev))
                             {
                                 if (UDP_getManufacturerProprietaryGetDeviceType(ref mfg_devtype))
                                 {
@@ -273,7 +273,7 @@ namespace PririZa
                                             string ZWmac = string.Format("{0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}", macaddy[0], macaddy[1], macaddy[2], macaddy[3], macaddy[4], macaddy[5]);
                                             Logit(string.Format("    Remote MAC: {0}", ZWmac));
                                             macaddy = netindex.GetPhysicalAddress().GetAddressBytes();
-                                            string LocalMac = string.Format("{0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}", macaddy[0], macaddy[1], macaddy[2], macaddy[3], macaddy[4], macaddy[5]);
+                                            string LocalMac = BitConverter.ToString(macaddy);
                                             if (UDP_isnotinlist(ZWmac, IPwithport, LocalMac))
                                             {
                                                 GlobalVars.network_adapters[GlobalVars.num_ni].Name = netindex.Description;
@@ -1955,7 +1955,8 @@ namespace PririZa
                     rlen = GlobalVars.ZWP_rx_pkt_len;
                     byte[] tembuf = new byte[33];
                     tembuf[0] = 0;
-                    pos = 0;
+                    // A name that fills all 33 bytes has no terminating zero and is kept whole.
+                    pos = 33;
                     for (i = 0; i < 33; i++)
                     {
                         tembuf[i] = (byte)rmpr.devname[i];
