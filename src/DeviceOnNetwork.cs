@@ -71,8 +71,8 @@ namespace PririZa
                 if (GlobalVars.network_adapters[i].adapter.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Ethernet)
                 {
                     // Show only the device type that belongs to the launching application (all devices in debug mode)
-                    if (GlobalVars.who_started_me.Equals("Pro Control") && GlobalVars.network_adapters[i].RENLAREX_DeviceType == 2 ||
-                        (GlobalVars.who_started_me.Equals("Integration Designer") && GlobalVars.network_adapters[i].RENLAREX_DeviceType == 1) || GlobalVars.DEBUG_Mode)
+                    if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME) && GlobalVars.network_adapters[i].RENLAREX_DeviceType == RENLAREX_classcmd.PROZWI_DEVICE ||
+                        (GlobalVars.who_started_me.Equals(GlobalVars.ID_STRING_NAME) && GlobalVars.network_adapters[i].RENLAREX_DeviceType == RENLAREX_classcmd.ZW9_DEVICE) || GlobalVars.DEBUG_Mode)
                     {
                         // This label is matched by text in Devices_listView_SelectedIndexChanged
                         // to map a row back to its adapter. "Ethernet", "Wireless" and "Other"
@@ -82,13 +82,13 @@ namespace PririZa
                         values[2] = GlobalVars.network_adapters[i].ZW_MAC_address;
                         switch (GlobalVars.network_adapters[i].RENLAREX_DeviceType)
                         {
-                            case 1:
+                            case RENLAREX_classcmd.ZW9_DEVICE:
                                 devicetype = "ZW-9";
                                 break;
-                            case 2:
+                            case RENLAREX_classcmd.PROZWI_DEVICE:
                                 devicetype = "Prozwi";
                                 break;
-                            case 3:
+                            case RENLAREX_classcmd.PROLINK_Z2_DEVICE:
                                 devicetype = "ProLink Z2";
                                 break;
                             default:
@@ -119,21 +119,21 @@ namespace PririZa
                 else if (GlobalVars.network_adapters[i].adapter.NetworkInterfaceType == System.Net.NetworkInformation.NetworkInterfaceType.Wireless80211)
                 {
                     // Show only the device type that belongs to the launching application (all devices in debug mode)
-                    if (GlobalVars.who_started_me.Equals("Pro Control") && GlobalVars.network_adapters[i].RENLAREX_DeviceType == 2 ||
-                        (GlobalVars.who_started_me.Equals("Integration Designer") && GlobalVars.network_adapters[i].RENLAREX_DeviceType == 1) || GlobalVars.DEBUG_Mode)
+                    if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME) && GlobalVars.network_adapters[i].RENLAREX_DeviceType == RENLAREX_classcmd.PROZWI_DEVICE ||
+                        (GlobalVars.who_started_me.Equals(GlobalVars.ID_STRING_NAME) && GlobalVars.network_adapters[i].RENLAREX_DeviceType == RENLAREX_classcmd.ZW9_DEVICE) || GlobalVars.DEBUG_Mode)
                     {
                         values[0] = "Wireless";
                         values[1] = GlobalVars.network_adapters[i].ZWdeviceIP;
                         values[2] = GlobalVars.network_adapters[i].ZW_MAC_address;
                         switch (GlobalVars.network_adapters[i].RENLAREX_DeviceType)
                         {
-                            case 1:
+                            case RENLAREX_classcmd.ZW9_DEVICE:
                                 devicetype = "ZW-9";
                                 break;
-                            case 2:
+                            case RENLAREX_classcmd.PROZWI_DEVICE:
                                 devicetype = "Prozwi";
                                 break;
-                            case 3:
+                            case RENLAREX_classcmd.PROLINK_Z2_DEVICE:
                                 devicetype = "ProLink Z2";
                                 break;
                             default:
@@ -161,21 +161,21 @@ namespace PririZa
                 else
                 {
                     // Show only the device type that belongs to the launching application (all devices in debug mode)
-                    if (GlobalVars.who_started_me.Equals("Pro Control") && GlobalVars.network_adapters[i].RENLAREX_DeviceType == 2 ||
-                        (GlobalVars.who_started_me.Equals("Integration Designer") && GlobalVars.network_adapters[i].RENLAREX_DeviceType == 1) || GlobalVars.DEBUG_Mode)
+                    if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME) && GlobalVars.network_adapters[i].RENLAREX_DeviceType == RENLAREX_classcmd.PROZWI_DEVICE ||
+                        (GlobalVars.who_started_me.Equals(GlobalVars.ID_STRING_NAME) && GlobalVars.network_adapters[i].RENLAREX_DeviceType == RENLAREX_classcmd.ZW9_DEVICE) || GlobalVars.DEBUG_Mode)
                     {
                         values[0] = "Other";
                         values[1] = GlobalVars.network_adapters[i].ZWdeviceIP;
                         values[2] = GlobalVars.network_adapters[i].ZW_MAC_address;
                         switch (GlobalVars.network_adapters[i].RENLAREX_DeviceType)
                         {
-                            case 1:
+                            case RENLAREX_classcmd.ZW9_DEVICE:
                                 devicetype = "ZW-9";
                                 break;
-                            case 2:
+                            case RENLAREX_classcmd.PROZWI_DEVICE:
                                 devicetype = "Prozwi";
                                 break;
-                            case 3:
+                            case RENLAREX_classcmd.PROLINK_Z2_DEVICE:
                                 devicetype = "ProLink Z2";
                                 break;
                             default:

@@ -288,7 +288,7 @@ namespace PririZa
                     {
                         // Only node IDs 1 to 232 are accepted; anything else skips the version,
                         // type and name queries for this entry.
-                        if ((tempNodeID >= 1) && (tempNodeID <= 232))
+                        if ((tempNodeID >= 1) && (tempNodeID <= GlobalVars.MAX_NODES))
                         {
                             GlobalVars.Controller_NodeID = tempNodeID;
 
@@ -309,7 +309,7 @@ namespace PririZa
                                     }
                                     else
                                     {
-                                        my_network_adapters[i].RENLAREX_DeviceType = 0;
+                                        my_network_adapters[i].RENLAREX_DeviceType = RENLAREX_classcmd.UNKNOWN_DEVICE;
                                     }
 
                                     //Greater or equal to 1.0.30
@@ -631,7 +631,7 @@ namespace PririZa
 
                                                                 my_network_adapters[my_num_ni].MAC_address = tempmac;
 
-                                                                my_network_adapters[my_num_ni].RENLAREX_DeviceType = 0x00;
+                                                                my_network_adapters[my_num_ni].RENLAREX_DeviceType = RENLAREX_classcmd.UNKNOWN_DEVICE;
                                                                 my_network_adapters[my_num_ni].RENLAREX_DeviceName = "";
 
                                                                 my_num_ni = my_num_ni + 1;

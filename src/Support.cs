@@ -39,7 +39,7 @@ namespace PririZa
             
             // Only an exact, case-sensitive match of "Pro Control" selects the dotted model names;
             // any other caller string gets the hyphenated names.
-            if (GlobalVars.who_started_me.CompareTo("Pro Control") == 0)
+            if (GlobalVars.who_started_me.CompareTo(GlobalVars.PC_STRING_NAME) == 0)
                 whoivbe = false;
             else
                 whoivbe = true;

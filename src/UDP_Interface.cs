@@ -117,7 +117,7 @@ namespace PririZa
             {
                 if (UDP_getManufacturerProprietaryGetNodeID(ref nodeID, 1))
                 {
-                    if ((nodeID >= 1) && (nodeID <= 232))
+                    if ((nodeID >= 1) && (nodeID <= GlobalVars.MAX_NODES))
                     {
                         GlobalVars.Controller_NodeID = nodeID;
                         byte ver, subver, rev;
@@ -133,7 +133,7 @@ namespace PririZa
                             else
                             {
                                 Logit("GetControllerSettings() Error Getting Device Type");
-                                GlobalVars.network_adapters[dindex].RENLAREX_DeviceType = 0;
+                                GlobalVars.network_adapters[dindex].RENLAREX_DeviceType = RENLAREX_classcmd.UNKNOWN_DEVICE;
                             }
                         }
                     }
@@ -161,7 +161,7 @@ namespace PririZa
                 {
                     if (UDP_getManufacturerProprietaryGetNodeID(ref nodeID, 1))
                     {
-                        if ((nodeID >= 1) && (nodeID <= 232))
+                        if ((nodeID >= 1) && (nodeID <= GlobalVars.MAX_NODES))
                         {
                             GlobalVars.Controller_NodeID = nodeID;
                             byte ver, subver, rev;
@@ -177,7 +177,7 @@ namespace PririZa
                                 else
                                 {
                                     Logit("GetControllerSettings() Error Getting Device Type");
-                                    GlobalVars.network_adapters[dindex].RENLAREX_DeviceType = 0;
+                                    GlobalVars.network_adapters[dindex].RENLAREX_DeviceType = RENLAREX_classcmd.UNKNOWN_DEVICE;
                                 }
                             }
                         }
@@ -284,7 +284,7 @@ namespace PririZa
                                                 GlobalVars.network_adapters[GlobalVars.num_ni].IP_info = ipinfo.Address;
                                                 GlobalVars.network_adapters[GlobalVars.num_ni].adapter = netindex;
                                                 GlobalVars.network_adapters[GlobalVars.num_ni].MAC_address = LocalMac;
-                                                GlobalVars.network_adapters[GlobalVars.num_ni].RENLAREX_DeviceType = 0;
+                                                GlobalVars.network_adapters[GlobalVars.num_ni].RENLAREX_DeviceType = RENLAREX_classcmd.UNKNOWN_DEVICE;
 
                                                 GlobalVars.num_ni++;
                                             }
@@ -661,17 +661,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rmpvgf1.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rmpvgf1.mfg_id1 = 0x02;
-                rmpvgf1.mfg_id2 = 0x55;
+                rmpvgf1.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpvgf1.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rmpvgf1.mfg_id1 = 0x02;
-                rmpvgf1.mfg_id2 = 0x55;
+                rmpvgf1.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpvgf1.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rmpvgf1.cmd = 0x14;
+            rmpvgf1.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_VERSION_GET;
             Support.StructureToByteArray(rmpvgf1, ref GlobalVars.ZWP_tx_packet, 10);
 
             size = 10;
@@ -778,7 +778,7 @@ namespace PririZa
                     counter--;              // try again
                     if (counter > 0)
                         continue;
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding++;
                     GiveKA_Mutex();
                     return false;
@@ -790,7 +790,7 @@ namespace PririZa
                         counter--;              // try again
                         if (counter > 0)
                             continue;
-                        if (nodeID != 255)
+                        if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                             GlobalVars.ZDevices[node_index].Responding++;
                         GiveKA_Mutex();
                         return false;
@@ -802,7 +802,7 @@ namespace PririZa
                     GlobalVars.ZDevices[node_index].productType_LSB = ms1.productTypeId2;
                     GlobalVars.ZDevices[node_index].productID_MSB = ms1.productId1;
                     GlobalVars.ZDevices[node_index].productID_LSB = ms1.productId2;
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding = 0;
                     GiveKA_Mutex();
                     return true;
@@ -816,7 +816,7 @@ namespace PririZa
                     GlobalVars.ZDevices[node_index].productType_LSB = ms1.productTypeId2;
                     GlobalVars.ZDevices[node_index].productID_MSB = ms1.productId1;
                     GlobalVars.ZDevices[node_index].productID_LSB = ms1.productId2;
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding = 0;
                     GiveKA_Mutex();
                     return true;
@@ -826,7 +826,7 @@ namespace PririZa
                     counter--;              // try again
                     if (counter > 0)
                         continue;
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding++;
                     GiveKA_Mutex();
                     return false;
@@ -899,7 +899,7 @@ namespace PririZa
                     counter--;              // try again
                     if (counter > 0)
                         continue;
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding++;
                     GiveKA_Mutex();
                     return false;
@@ -911,7 +911,7 @@ namespace PririZa
                         counter--;              // try again
                         if (counter > 0)
                             continue;
-                        if (nodeID != 255)
+                        if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                             GlobalVars.ZDevices[node_index].Responding++;
                         GiveKA_Mutex();
                         return false;
@@ -948,7 +948,7 @@ namespace PririZa
                     }
                     else
                         GlobalVars.ZDevices[node_index].hardwareVersion = 0;
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding = 0;
                     GiveKA_Mutex();
                     return true;
@@ -987,7 +987,7 @@ namespace PririZa
                     }
                     else
                         GlobalVars.ZDevices[node_index].hardwareVersion = 0;
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding = 0;
                     GiveKA_Mutex();
                     return true;
@@ -997,7 +997,7 @@ namespace PririZa
                     counter--;              // try again
                     if (counter > 0)
                         continue;
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding++;
                     GiveKA_Mutex();
                     return false;
@@ -1077,7 +1077,7 @@ namespace PririZa
                     counter--;              // try again
                     if (counter > 0)
                         continue;
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding++;
                     GiveKA_Mutex();
                     return -1;
@@ -1089,14 +1089,14 @@ namespace PririZa
                         counter--;              // try again
                         if (counter > 0)
                             continue;
-                        if (nodeID != 255)
+                        if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                             GlobalVars.ZDevices[node_index].Responding++;
                         GiveKA_Mutex();
                         return -1;
                     }
 
                     Support.ByteArrayToStructure(GlobalVars.ZWP_rx_packet, ref fv2, 10);
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding = 0;
                     GiveKA_Mutex();
                     return (int)fv2.commandClassVersion;
@@ -1104,7 +1104,7 @@ namespace PririZa
                 else if (UDP_RxPacket(GlobalVars.ZWP_rx_packet, 0x86, 0x14, false) != 0)
                 {
                     Support.ByteArrayToStructure(GlobalVars.ZWP_rx_packet, ref fv2, 10);
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding = 0;
                     GiveKA_Mutex();
                     return (int)fv2.commandClassVersion;
@@ -1114,7 +1114,7 @@ namespace PririZa
                     counter--;              // try again
                     if (counter > 0)
                         continue;
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding++;
                     GiveKA_Mutex();
                     return -1;
@@ -1152,17 +1152,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rpmgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rpmgf.cmd = 0x01;
+            rpmgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_MAC_GET;
             Support.StructureToByteArray(rpmgf, ref GlobalVars.ZWP_tx_packet, 10);
 
             size = 10;
@@ -1231,17 +1231,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rpmgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rpmgf.cmd = 0x03;
+            rpmgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_MAC_SET;
             rpmgf.mac5 = mac[0];
             rpmgf.mac4 = mac[1];
             rpmgf.mac3 = mac[2];
@@ -1297,17 +1297,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rpmgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rpmgf.cmd = 0x06;
+            rpmgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_STATIC_IP_SET;
             rpmgf.ip3 = ip[0];
             rpmgf.ip2 = ip[1];
             rpmgf.ip1 = ip[2];
@@ -1369,17 +1369,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rpmgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rpmgf.cmd = 0x07;
+            rpmgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_DHCP_SET;
             Support.StructureToByteArray(rpmgf, ref GlobalVars.ZWP_tx_packet, 10);
 
             size = 10;
@@ -1429,17 +1429,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rpmgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rpmgf.cmd = 0x08;
+            rpmgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_REBOOT;
             Support.StructureToByteArray(rpmgf, ref GlobalVars.ZWP_tx_packet, 10);
 
             size = 10;
@@ -1489,17 +1489,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rpmgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rpmgf.cmd = 0x38;
+            rpmgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_SET_RF_MODE;
             rpmgf.rfmode = mode;
             Support.StructureToByteArray(rpmgf, ref GlobalVars.ZWP_tx_packet, 10);
 
@@ -1549,17 +1549,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rpmgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rpmgf.mfg_id1 = 0x02;
-                rpmgf.mfg_id2 = 0x55;
+                rpmgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rpmgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rpmgf.cmd = 0x31;
+            rpmgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_SET_PROGMODE;
             rpmgf.progmode = mode;
             Support.StructureToByteArray(rpmgf, ref GlobalVars.ZWP_tx_packet, 10);
 
@@ -1611,17 +1611,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rmpgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rmpgf.mfg_id1 = 0x02;
-                rmpgf.mfg_id2 = 0x55;
+                rmpgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rmpgf.mfg_id1 = 0x02;
-                rmpgf.mfg_id2 = 0x55;
+                rmpgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rmpgf.cmd = 0x1A;
+            rmpgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_NODE_ID_GET;
             Support.StructureToByteArray(rmpgf, ref GlobalVars.ZWP_tx_packet, 10);
 
             size = 10;
@@ -1653,7 +1653,7 @@ namespace PririZa
                     Support.ByteArrayToStructure(GlobalVars.ZWP_rx_packet, ref rmpr, 10);
                     int rlen = GlobalVars.ZWP_rx_pkt_len;
                     nodeID = rmpr.nodeID;
-                    if ((nodeID < 1) || (nodeID > 232))
+                    if ((nodeID < 1) || (nodeID > GlobalVars.MAX_NODES))
                     {
                         nodeID = 0;
                         GiveKA_Mutex();
@@ -1690,17 +1690,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rmpgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rmpgf.mfg_id1 = 0x02;
-                rmpgf.mfg_id2 = 0x55;
+                rmpgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rmpgf.mfg_id1 = 0x02;
-                rmpgf.mfg_id2 = 0x55;
+                rmpgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rmpgf.cmd = 0x14;
+            rmpgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_VERSION_GET;
             Support.StructureToByteArray(rmpgf, ref GlobalVars.ZWP_tx_packet, 10);
 
             size = 10;
@@ -1765,17 +1765,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rmpgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rmpgf.mfg_id1 = 0x02;
-                rmpgf.mfg_id2 = 0x55;
+                rmpgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rmpgf.mfg_id1 = 0x02;
-                rmpgf.mfg_id2 = 0x55;
+                rmpgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rmpgf.cmd = 0x29;
+            rmpgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_DEVICE_TYPE_GET;
             Support.StructureToByteArray(rmpgf, ref GlobalVars.ZWP_tx_packet, 10);
 
             size = 10;
@@ -1838,17 +1838,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rmpgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rmpgf.mfg_id1 = 0x02;
-                rmpgf.mfg_id2 = 0x55;
+                rmpgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rmpgf.mfg_id1 = 0x02;
-                rmpgf.mfg_id2 = 0x55;
+                rmpgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rmpgf.cmd = 0x3E;
+            rmpgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_DEVICE_NAME_SET;
             rmpgf.devname = new byte[33];
 
             int len = devname.Count();
@@ -1912,17 +1912,17 @@ namespace PririZa
             Support.StructureToByteArray(ack_v2, ref GlobalVars.ZWP_tx_packet, 3);
 
             rmpgf.cmdClass = 0x91;
-            if (GlobalVars.who_started_me.Equals("Pro Control"))
+            if (GlobalVars.who_started_me.Equals(GlobalVars.PC_STRING_NAME))
             {
-                rmpgf.mfg_id1 = 0x02;
-                rmpgf.mfg_id2 = 0x55;
+                rmpgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
             else
             {
-                rmpgf.mfg_id1 = 0x02;
-                rmpgf.mfg_id2 = 0x55;
+                rmpgf.mfg_id1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+                rmpgf.mfg_id2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             }
-            rmpgf.cmd = 0x3C;
+            rmpgf.cmd = RENLAREX_classcmd.MANUFACTURER_PROPRIETARY_DEVICE_NAME_GET;
             Support.StructureToByteArray(rmpgf, ref GlobalVars.ZWP_tx_packet, 10);
 
             size = 10;
@@ -2139,8 +2139,8 @@ namespace PririZa
 
             zfvguf.cmdClass = 0x7A;
             zfvguf.cmd = 0x03;
-            zfvguf.manufacturerId1 = 0x02;
-            zfvguf.manufacturerId2 = 0x55;
+            zfvguf.manufacturerId1 = RENLAREX_classcmd.RENLAREX_MFG_ID1;
+            zfvguf.manufacturerId2 = RENLAREX_classcmd.RENLAREX_MFG_ID2;
             zfvguf.firmwareId1 = fwid1;
             zfvguf.firmwareId2 = fwid2;
             zfvguf.checksum1 = (byte)((crc & 0xFF00) >> 8);
@@ -2379,7 +2379,7 @@ namespace PririZa
                         continue;
                     }
                     Support.ByteArrayToStructure(GlobalVars.ZWP_rx_packet, ref zpr, 10);
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding = 0;
                     GiveKA_Mutex();
                     return zpr;
@@ -2387,7 +2387,7 @@ namespace PririZa
                 else if (UDP_RxPacket(GlobalVars.ZWP_rx_packet, 0x75, 0x03, false) != 0)
                 {
                     Support.ByteArrayToStructure(GlobalVars.ZWP_rx_packet, ref zpr, 10);
-                    if (nodeID != 255)
+                    if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding = 0;
                     GiveKA_Mutex();
                     return zpr;

@@ -143,11 +143,11 @@ namespace PririZa
         {
             switch (devtype)
             {
-                case 1:
+                case RENLAREX_classcmd.ZW9_DEVICE:
                     return "ZW-9";
-                case 2:
+                case RENLAREX_classcmd.PROZWI_DEVICE:
                     return "Prozwi";
-                case 3:
+                case RENLAREX_classcmd.PROLINK_Z2_DEVICE:
                     return "ProLink Z2";
                 default:
                     return "Unknown Device";
