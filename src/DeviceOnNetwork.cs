@@ -588,7 +588,7 @@ namespace PririZa
 
             #endregion
 
-            #region Constatns
+            #region Constants
 
             private const int HDI_FORMAT = 0x0004;
 
@@ -686,8 +686,8 @@ namespace PririZa
             /// </summary>
             private NumberCaseInsensitiveComparer ObjectCompare;
 
-            private ImageTextComparer FirstObjectCompare;
-            private CheckboxTextComparer FirstObjectCompare2;
+            private ImageTextComparer ImageTextCompare;
+            private CheckboxTextComparer CheckboxTextCompare;
 
             /// <summary>
             /// Specifies how to sort when user clicks on a column header.
@@ -725,8 +725,8 @@ namespace PririZa
                 ColumnToSort = 0;
 
                 ObjectCompare = new NumberCaseInsensitiveComparer();
-                FirstObjectCompare = new ImageTextComparer();
-                FirstObjectCompare2 = new CheckboxTextComparer();
+                ImageTextCompare = new ImageTextComparer();
+                CheckboxTextCompare = new CheckboxTextComparer();
             }
             #endregion
 
@@ -778,13 +778,13 @@ namespace PririZa
                     switch (mySortModifier)
                     {
                         case SortModifiers.SortByImage:
-                            compareResult = FirstObjectCompare.Compare(x, y);
+                            compareResult = ImageTextCompare.Compare(x, y);
                             break;
                         case SortModifiers.SortByCheckbox:
-                            compareResult = FirstObjectCompare2.Compare(x, y);
+                            compareResult = CheckboxTextCompare.Compare(x, y);
                             break;
                         default:
-                            compareResult = FirstObjectCompare.Compare(x, y);
+                            compareResult = ImageTextCompare.Compare(x, y);
                             break;
                     }
                 }
@@ -1078,12 +1078,12 @@ namespace PririZa
             /// </returns>
             private Boolean IsDecimalNumber(string strNumber)
             {
-                Regex objNotDecimalNaturalPattern;
+                Regex objDecimalNumberPattern;
                 // Accepts an optional minus sign, then either plain digits or 1-3 digits followed
                 // by groups of exactly three after ',' or '.', then an optional fraction. For
                 // example "-42", "1,234" and "1.234,5" match, while "12ab" and "1.2.3" do not.
-                objNotDecimalNaturalPattern = new Regex(@"^-?(\d+|(\d{1,3}((,|\.)\d{3})*))((,|\.)\d+)?$");
-                return objNotDecimalNaturalPattern.IsMatch(strNumber);
+                objDecimalNumberPattern = new Regex(@"^-?(\d+|(\d{1,3}((,|\.)\d{3})*))((,|\.)\d+)?$");
+                return objDecimalNumberPattern.IsMatch(strNumber);
             }
         }
 

@@ -176,7 +176,7 @@ namespace PririZa
             }
         }
 
-        public static bool UDP_OpenSocket2(int adpater_index)
+        public static bool UDP_OpenSocket2(int adapter_index)
         {
             // Any previous socket is shut down and closed first so stale datagrams queued on it
             // are not read as replies for this adapter.
@@ -186,11 +186,11 @@ namespace PririZa
                 GlobalVars.UDP_socket.Close();
                 GlobalVars.UDP_socket = null;
             }
-            GlobalVars.UDP_socket = new Socket(my_network_adapters[adpater_index].IP_info.AddressFamily, SocketType.Dgram, ProtocolType.Udp);
+            GlobalVars.UDP_socket = new Socket(my_network_adapters[adapter_index].IP_info.AddressFamily, SocketType.Dgram, ProtocolType.Udp);
 
             GlobalVars.UDP_socket.EnableBroadcast = true;
 
-            AddressFamily thing = my_network_adapters[adpater_index].IP_info.AddressFamily;
+            AddressFamily thing = my_network_adapters[adapter_index].IP_info.AddressFamily;
 
             // Non-blocking: later receives return at once instead of waiting when no datagram is
             // queued.
@@ -200,7 +200,7 @@ namespace PririZa
             IPEndPoint localEndPoint;
             // The wildcard local address must match the family of the socket created above, or
             // Bind fails.
-            if (my_network_adapters[adpater_index].IP_info.AddressFamily == AddressFamily.InterNetwork)
+            if (my_network_adapters[adapter_index].IP_info.AddressFamily == AddressFamily.InterNetwork)
             {
                 localEndPoint = new IPEndPoint(IPAddress.Any, 0);
             }
@@ -224,7 +224,7 @@ namespace PririZa
 
             // PacketInformation is set per family for the same reason: the option level must match
             // the socket's address family.
-            if (my_network_adapters[adpater_index].IP_info.AddressFamily == AddressFamily.InterNetwork)
+            if (my_network_adapters[adapter_index].IP_info.AddressFamily == AddressFamily.InterNetwork)
                 GlobalVars.UDP_socket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.PacketInformation, true);
             else
                 GlobalVars.UDP_socket.SetSocketOption(SocketOptionLevel.IPv6, SocketOptionName.PacketInformation, true);
@@ -234,7 +234,7 @@ namespace PririZa
             try { 
                 // Connect fixes the peer to this controller on port 4123, so the socket only sends
                 // to and receives from that device.
-                serverEndPoint = new IPEndPoint(IPAddress.Parse(my_network_adapters[adpater_index].ZWdeviceIP), 4123);
+                serverEndPoint = new IPEndPoint(IPAddress.Parse(my_network_adapters[adapter_index].ZWdeviceIP), 4123);
                 GlobalVars.UDP_socket.Connect(serverEndPoint);
             }
             catch (Exception e)
@@ -400,7 +400,7 @@ namespace PririZa
             int num_bytes;
             byte[] received_buffer = new byte[260];
             int attempts;
-            string tmpmac;
+            string remote_ip;
 
             Random rnd = new Random();
 
@@ -581,15 +581,15 @@ namespace PririZa
                                                             //
                                                             //IP address of controller
                                                             //
-                                                            tmpmac = endpointReceive.ToString();
+                                                            remote_ip = endpointReceive.ToString();
 
                                                             //remove any trailing port number
-                                                            int colonIndex = tmpmac.LastIndexOf(':');
+                                                            int colonIndex = remote_ip.LastIndexOf(':');
                                                             if (colonIndex != -1)
                                                             { //IPv6 or IPv4 
-                                                                tmpmac = tmpmac.Remove(colonIndex);
+                                                                remote_ip = remote_ip.Remove(colonIndex);
                                                             }
-                                                            output = string.Format("    Remote IP: {0}", tmpmac);
+                                                            output = string.Format("    Remote IP: {0}", remote_ip);
                                                             Logit(output);
 
 
@@ -597,18 +597,18 @@ namespace PririZa
                                                             //
                                                             //mac address of controller
                                                             //
-                                                            results_mac = ResolveMac.GetMacFromIPv4Address(IPAddress.Parse(tmpmac));
+                                                            results_mac = ResolveMac.GetMacFromIPv4Address(IPAddress.Parse(remote_ip));
 
                                                             //Format mac address
-                                                            string mac2 = string.Format("{0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}", results_mac[0], results_mac[1], results_mac[2], results_mac[3], results_mac[4], results_mac[5]);
-                                                            output = string.Format("    Remote MAC: {0}", mac2);
+                                                            string controller_mac = string.Format("{0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}", results_mac[0], results_mac[1], results_mac[2], results_mac[3], results_mac[4], results_mac[5]);
+                                                            output = string.Format("    Remote MAC: {0}", controller_mac);
                                                             Logit(output);
 
                                                             // The local adapter's MAC, formatted the same way
                                                             // (whatever its length), is what the duplicate check
                                                             // compares against.
                                                             results_mac = adapter.GetPhysicalAddress().GetAddressBytes();
-                                                            string tempmac = BitConverter.ToString(results_mac);
+                                                            string adapter_mac = BitConverter.ToString(results_mac);
 
                                                             // The array holds at most 20 entries; once full,
                                                             // later responders are ignored rather than
@@ -616,20 +616,20 @@ namespace PririZa
                                                             // entry is filled so one controller answering
                                                             // several times, or over two addresses of the same
                                                             // adapter, is stored once.
-                                                            if (my_num_ni < my_network_adapters.Length && isnotinlist2(adapter, mac2, tmpmac, tempmac))
+                                                            if (my_num_ni < my_network_adapters.Length && isnotinlist2(adapter, controller_mac, remote_ip, adapter_mac))
                                                             {
                                                                 my_network_adapters[my_num_ni].Name = adapter.Description;
                                                                 my_network_adapters[my_num_ni].AdapterIP = ip.Address.ToString();
-                                                                my_network_adapters[my_num_ni].ZW_MAC_address = mac2; //not used
+                                                                my_network_adapters[my_num_ni].ZW_MAC_address = controller_mac;
 
                                                                 //Used in multiple places
-                                                                my_network_adapters[my_num_ni].ZWdeviceIP = tmpmac;
+                                                                my_network_adapters[my_num_ni].ZWdeviceIP = remote_ip;
                                                                 my_network_adapters[my_num_ni].IP_Family = ip.Address.AddressFamily.ToString();
                                                                 my_network_adapters[my_num_ni].IP_info = ip.Address;
 
                                                                 my_network_adapters[my_num_ni].adapter = adapter;
 
-                                                                my_network_adapters[my_num_ni].MAC_address = tempmac;
+                                                                my_network_adapters[my_num_ni].MAC_address = adapter_mac;
 
                                                                 my_network_adapters[my_num_ni].RENLAREX_DeviceType = RENLAREX_classcmd.UNKNOWN_DEVICE;
                                                                 my_network_adapters[my_num_ni].RENLAREX_DeviceName = "";

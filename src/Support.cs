@@ -33,16 +33,16 @@ namespace PririZa
             // The description is cleared before the lookup so that an unmatched device never keeps
             // the name of the device looked up before it.
             GlobalVars.device_description = string.Empty;
-            bool whoivbe;
+            bool hyphenated_names;
 
             
             
             // Only an exact, case-sensitive match of "Pro Control" selects the dotted model names;
             // any other caller string gets the hyphenated names.
             if (GlobalVars.who_started_me.CompareTo(GlobalVars.PC_STRING_NAME) == 0)
-                whoivbe = false;
+                hyphenated_names = false;
             else
-                whoivbe = true;
+                hyphenated_names = true;
             
 
                 // Each code is rebuilt big-endian from its two stored bytes, e.g. MSB 0xCC and LSB
@@ -64,7 +64,7 @@ namespace PririZa
                             if (productType == 0x4449)
                             {
                                 oem = true;
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-MND";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.MND";
@@ -75,7 +75,7 @@ namespace PririZa
                             if (productType == 0x4441)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-AND";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.AND";
@@ -86,7 +86,7 @@ namespace PririZa
                             if (productType == 0x534c)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-MNS";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.MNS";
@@ -97,7 +97,7 @@ namespace PririZa
                             if (productType == 0x5352)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-ANS";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.ANS";
@@ -108,7 +108,7 @@ namespace PririZa
                             if (productType == 0x4449)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-MDX";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.MDX";
@@ -119,7 +119,7 @@ namespace PririZa
                             if (productType == 0x4449)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-LDM";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.LDM";
@@ -130,7 +130,7 @@ namespace PririZa
                             if (productType == 0x5354)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-SAM";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.SAM";
@@ -141,7 +141,7 @@ namespace PririZa
                             if (productType == 0x4243)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-APS";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.APS";
@@ -152,7 +152,7 @@ namespace PririZa
                             if (productType == 0x5244)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-WRC";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.WRC";
@@ -163,7 +163,7 @@ namespace PririZa
                             if (productType == 0x574d)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-5SK";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.5SK";
@@ -174,7 +174,7 @@ namespace PririZa
                             if (productType == 0x4449)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-IDN";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.IDN";
@@ -185,7 +185,7 @@ namespace PririZa
                             if (productType == 0x4449)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-FDN";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.FDN";
@@ -196,7 +196,7 @@ namespace PririZa
                             if (productType == 0x5354)
                             {
                                 oem = true; 
-                                if(whoivbe)
+                                if(hyphenated_names)
                                     GlobalVars.device_description = "ZWL-MXS";
                                 else
                                     GlobalVars.device_description = "PRO.ZWL.MXS";
@@ -297,7 +297,7 @@ namespace PririZa
             // The file is read in 500-byte blocks; the CRC does not depend on the block size,
             // since each byte is folded in the same way.
             int bytes_to_read = 500;
-            byte[] ubar = new byte[bytes_to_read];
+            byte[] buffer = new byte[bytes_to_read];
             System.IO.FileStream fs = null;
             try
             {
@@ -312,7 +312,7 @@ namespace PririZa
                                    bytes_to_read);
                 do
                 {
-                    bytes_read = fs.Read(ubar, 0, bytes_to_read);
+                    bytes_read = fs.Read(buffer, 0, bytes_to_read);
                     // totalsize ends as the file length in bytes; an empty file gives 0 and
                     // returns the initial value 0x1D0F.
                     totalsize += bytes_read;
@@ -320,7 +320,7 @@ namespace PririZa
                     {
                         // The byte is XORed into the high half of the CRC, then shifted out one
                         // bit at a time.
-                        crc = (UInt16)(crc ^ (UInt16)(((UInt16)ubar[i]) << 8));
+                        crc = (UInt16)(crc ^ (UInt16)(((UInt16)buffer[i]) << 8));
                         for (j = 0; j < 8; j++)
                         {
                             if ((crc & 0x8000) != 0)  /* if MSB of crc is 1 */
@@ -671,10 +671,10 @@ namespace PririZa
         {
             // The unmanaged size of the value decides how many bytes are written; bytearray must
             // hold index plus that size.
-            int mytestint = System.Runtime.InteropServices.Marshal.SizeOf(obj);
-            IntPtr i = System.Runtime.InteropServices.Marshal.AllocHGlobal(mytestint);
+            int size = System.Runtime.InteropServices.Marshal.SizeOf(obj);
+            IntPtr i = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
             System.Runtime.InteropServices.Marshal.StructureToPtr(obj, i, false);
-            System.Runtime.InteropServices.Marshal.Copy(i, bytearray, index, mytestint);
+            System.Runtime.InteropServices.Marshal.Copy(i, bytearray, index, size);
             // The temporary unmanaged buffer is freed after the copy; bytearray holds the only
             // copy of the bytes.
             System.Runtime.InteropServices.Marshal.FreeHGlobal(i);  
@@ -690,9 +690,9 @@ namespace PririZa
         {
             // obj must be non-null so its marshalled size can be taken; bytearray must hold at
             // least index plus that size from index on.
-            int mytestint = System.Runtime.InteropServices.Marshal.SizeOf(obj);
-            IntPtr i = System.Runtime.InteropServices.Marshal.AllocHGlobal(mytestint);
-            System.Runtime.InteropServices.Marshal.Copy(bytearray, index, i, mytestint);
+            int size = System.Runtime.InteropServices.Marshal.SizeOf(obj);
+            IntPtr i = System.Runtime.InteropServices.Marshal.AllocHGlobal(size);
+            System.Runtime.InteropServices.Marshal.Copy(bytearray, index, i, size);
             // obj is replaced by a new value built from the bytes, not filled in place.
             obj = (T)System.Runtime.InteropServices.Marshal.PtrToStructure(i, typeof(T));
             System.Runtime.InteropServices.Marshal.FreeHGlobal(i);            

@@ -192,23 +192,23 @@ namespace PririZa
             GlobalVars.num_ni = 0;
             byte[] macaddy = new byte[8];
             int rlen = 0;
-            byte[] rfbuf = new byte[260];
-            int foundcount = 0;
+            byte[] rxbuf = new byte[260];
+            int attempts = 0;
             Random random = new Random();
 
             Logit("\n");
-            foreach (NetworkInterface netindex in NetworkInterface.GetAllNetworkInterfaces())
+            foreach (NetworkInterface adapter in NetworkInterface.GetAllNetworkInterfaces())
             {
-                IPInterfaceProperties adapterProps = netindex.GetIPProperties();
+                IPInterfaceProperties adapterProps = adapter.GetIPProperties();
 
-                Logit(string.Format("Adapter: {0}", netindex.Description));
-                Logit(string.Format("    Type: {0}", netindex.NetworkInterfaceType));
-                macaddy = netindex.GetPhysicalAddress().GetAddressBytes();
+                Logit(string.Format("Adapter: {0}", adapter.Description));
+                Logit(string.Format("    Type: {0}", adapter.NetworkInterfaceType));
+                macaddy = adapter.GetPhysicalAddress().GetAddressBytes();
                 if (macaddy.Length >= 6)
                     Logit(string.Format("    MAC: {0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}", macaddy[0], macaddy[1], macaddy[2], macaddy[3], macaddy[4], macaddy[5]));
-                if (netindex.OperationalStatus == OperationalStatus.Up &&
-                    netindex.NetworkInterfaceType != NetworkInterfaceType.Loopback &&
-                    netindex.SupportsMulticast)
+                if (adapter.OperationalStatus == OperationalStatus.Up &&
+                    adapter.NetworkInterfaceType != NetworkInterfaceType.Loopback &&
+                    adapter.SupportsMulticast)
                 {
                 foreach (UnicastIPAddressInformation ipinfo in adapterProps.UnicastAddresses)
                 {
@@ -256,33 +256,33 @@ namespace PririZa
                             if (txbytes != -1)
                             {
                                 EndPoint Remotepoint = new IPEndPoint(IPAddress.Any, 0);
-                                foundcount = 0;
+                                attempts = 0;
                                 do
                                 {
                                     try
                                     {
-                                        rlen = local_socket.ReceiveFrom(rfbuf, ref Remotepoint);
-                                        if ((rlen != -1) && (rlen > 12) && ((rfbuf[10] == 0x52) && (rfbuf[11] == 0x04)))
+                                        rlen = local_socket.ReceiveFrom(rxbuf, ref Remotepoint);
+                                        if ((rlen != -1) && (rlen > 12) && ((rxbuf[10] == 0x52) && (rxbuf[11] == 0x04)))
                                         {
-                                            string IPwithport = Remotepoint.ToString();
-                                            int pindex = IPwithport.LastIndexOf(':');
+                                            string remote_ip = Remotepoint.ToString();
+                                            int pindex = remote_ip.LastIndexOf(':');
                                             if (pindex != -1)
-                                                IPwithport = IPwithport.Remove(pindex);
-                                            Logit(string.Format("    Remote IP: {0}", IPwithport));
-                                                macaddy = ResolveMac.GetMacFromIPv4Address(IPAddress.Parse(IPwithport));
+                                                remote_ip = remote_ip.Remove(pindex);
+                                            Logit(string.Format("    Remote IP: {0}", remote_ip));
+                                                macaddy = ResolveMac.GetMacFromIPv4Address(IPAddress.Parse(remote_ip));
                                             string ZWmac = string.Format("{0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}", macaddy[0], macaddy[1], macaddy[2], macaddy[3], macaddy[4], macaddy[5]);
                                             Logit(string.Format("    Remote MAC: {0}", ZWmac));
-                                            macaddy = netindex.GetPhysicalAddress().GetAddressBytes();
+                                            macaddy = adapter.GetPhysicalAddress().GetAddressBytes();
                                             string LocalMac = BitConverter.ToString(macaddy);
-                                            if (UDP_isnotinlist(ZWmac, IPwithport, LocalMac))
+                                            if (UDP_isnotinlist(ZWmac, remote_ip, LocalMac))
                                             {
-                                                GlobalVars.network_adapters[GlobalVars.num_ni].Name = netindex.Description;
+                                                GlobalVars.network_adapters[GlobalVars.num_ni].Name = adapter.Description;
                                                 GlobalVars.network_adapters[GlobalVars.num_ni].AdapterIP = ipinfo.Address.ToString();
                                                 GlobalVars.network_adapters[GlobalVars.num_ni].ZW_MAC_address = ZWmac;
-                                                GlobalVars.network_adapters[GlobalVars.num_ni].ZWdeviceIP = IPwithport;
+                                                GlobalVars.network_adapters[GlobalVars.num_ni].ZWdeviceIP = remote_ip;
                                                 GlobalVars.network_adapters[GlobalVars.num_ni].IP_Family = ipinfo.Address.AddressFamily.ToString();
                                                 GlobalVars.network_adapters[GlobalVars.num_ni].IP_info = ipinfo.Address;
-                                                GlobalVars.network_adapters[GlobalVars.num_ni].adapter = netindex;
+                                                GlobalVars.network_adapters[GlobalVars.num_ni].adapter = adapter;
                                                 GlobalVars.network_adapters[GlobalVars.num_ni].MAC_address = LocalMac;
                                                 GlobalVars.network_adapters[GlobalVars.num_ni].RENLAREX_DeviceType = RENLAREX_classcmd.UNKNOWN_DEVICE;
 
@@ -294,8 +294,8 @@ namespace PririZa
                                     {
                                     }
                                     Thread.Sleep(10);
-                                    foundcount++;
-                                } while (foundcount <= 100);
+                                    attempts++;
+                                } while (attempts <= 100);
                                 rlen = 0;
                             }
                             else
@@ -506,10 +506,10 @@ namespace PririZa
             GlobalVars.ZWP_pkt_rx = false;
             while ((GlobalVars.UDP_socket != null) && (GlobalVars.UDP_socket.Available != 0))
             {
-                byte[] Byte = new byte[200];
+                byte[] stale = new byte[200];
                 try
                 {
-                    GlobalVars.UDP_socket.Receive(Byte);
+                    GlobalVars.UDP_socket.Receive(stale);
                 }
                 catch (Exception ex)
                 {
@@ -1122,7 +1122,7 @@ namespace PririZa
             } while (true);
         }
 
-        public static Boolean UDP_getManufacturerProrietarySetControllerChange(byte node)
+        public static Boolean UDP_getManufacturerProprietarySetControllerChange(byte node)
         {
             return true;
         }
@@ -2338,7 +2338,7 @@ namespace PririZa
             Support.StructureToByteArray(zp1, ref GlobalVars.ZWP_tx_packet, 10);
 
             size = 10;
-            size += Marshal.SizeOf(typeof(_ZW_POWERLEVEL_GET_FRAME_));
+            size += Marshal.SizeOf(typeof(_ZW_PROTECTION_GET_FRAME_));
 
             ZWP_encapped_packet = false;
             // only set encap flag if DON'T use secure Addressing i.e. != 1
