@@ -190,7 +190,6 @@ namespace PririZa
 
             GlobalVars.UDP_socket.EnableBroadcast = true;
 
-            AddressFamily thing = my_network_adapters[adapter_index].IP_info.AddressFamily;
 
             // Non-blocking: later receives return at once instead of waiting when no datagram is
             // queued.
@@ -217,8 +216,6 @@ namespace PririZa
             }
             catch (Exception e)
             {
-                string buff;
-                buff = string.Format("BIND Exception: {0}", e.ToString());
                 return false;
             }
 
@@ -239,8 +236,6 @@ namespace PririZa
             }
             catch (Exception e)
             {
-                string buff;
-                buff= string.Format("\tConnect EXCEPTION: {0}", e);
                 return false;
             }
 
@@ -254,8 +249,6 @@ namespace PririZa
             }
             catch (Exception e)
             {
-                string buff;
-                buff = String.Format("BeginReceive Exception: {0}", e.ToString());
                 return false;
             }
 
@@ -303,8 +296,6 @@ namespace PririZa
                                 {
                                     if (UDP_Interface.UDP_getManufacturerProprietaryGetDeviceType(ref tempDeviceType))
                                     {
-                                        string buff;
-                                        buff = string.Format("Device TYPE is: {0}", tempDeviceType);
                                         my_network_adapters[i].RENLAREX_DeviceType = tempDeviceType;
                                     }
                                     else

@@ -512,16 +512,16 @@ namespace PririZa
         **  controller itself.  Version, subversion, and revision
         **  are given seperately.
         **--------------------------------------------------------------------------*/
-        public static Byte Controller_version     = (byte)0;
+        public static Byte Controller_version     = 0;
         /// <summary>
         /// Each part of the controller version is stored apart from the others and starts at 0
         /// until it is read.
         /// </summary>
-        public static Byte Controller_subversion  = (byte)0;
-        public static Byte Controller_revision    = (byte)0;
-        public static Byte Controller_Type        = (byte)0;
-        public static Byte Controller_NodeID      = (byte)0;
-        public static Byte Controller_Role        = (byte)0;
+        public static Byte Controller_subversion  = 0;
+        public static Byte Controller_revision    = 0;
+        public static Byte Controller_Type        = 0;
+        public static Byte Controller_NodeID      = 0;
+        public static Byte Controller_Role        = 0;
 
         /*==============================   Tx/Rx Packets   ================================
         **
@@ -529,7 +529,7 @@ namespace PririZa
         **  needed.  
         **
         **--------------------------------------------------------------------------*/
-        public static int  ZWP_rx_pkt_len         =   (int)0;
+        public static int  ZWP_rx_pkt_len         =   0;
 
         /// <summary>
         /// One transmit and one receive buffer are shared by every connection. Both hold 1280
@@ -548,7 +548,7 @@ namespace PririZa
         /// This is a byte, so incrementing it in the default unchecked context wraps from 255 back
         /// to 0 instead of throwing.
         /// </summary>
-        public static byte ZWP_seqno              = (byte)0;
+        public static byte ZWP_seqno              = 0;
 
         public static string driverGUID           = "{06A32099-D0C4-4BEA-93E0-66BF3A9BE373}";
         public static string ZW_MAC;
@@ -717,26 +717,26 @@ namespace PririZa
         public class Barriers
         {
             public byte BarrierStatus;
-            public const byte BARRIER_STATE_CLOSED = (byte)(0x00);
-            public const byte BARRIER_STATE_STOPPED_AT = (byte)(0x01);
+            public const byte BARRIER_STATE_CLOSED = 0x00;
+            public const byte BARRIER_STATE_STOPPED_AT = 0x01;
             /// <summary>
             /// The moving and stopped states use values near the top of the byte range, 0xFC to
             /// 0xFF. 0xF0 marks an unknown state.
             /// </summary>
-            public const byte BARRIER_STATE_CLOSING = (byte)(0xFC);
-            public const byte BARRIER_STATE_STOPPED = (byte)(0xFD);
-            public const byte BARRIER_STATE_OPENING = (byte)(0xFE);
-            public const byte BARRIER_STATE_OPEN = (byte)(0xFF);
-            public const byte BARRIER_STATE_UNKNOWN = (byte)(0xF0);
+            public const byte BARRIER_STATE_CLOSING = 0xFC;
+            public const byte BARRIER_STATE_STOPPED = 0xFD;
+            public const byte BARRIER_STATE_OPENING = 0xFE;
+            public const byte BARRIER_STATE_OPEN = 0xFF;
+            public const byte BARRIER_STATE_UNKNOWN = 0xF0;
             /// <summary>
             /// The on and off values for a signal are the same bytes as BARRIER_STATE_OPEN and
             /// BARRIER_STATE_CLOSED.
             /// </summary>
-            public const byte BARRIER_SSTATE_ON = (byte)(0xFF);
-            public const byte BARRIER_SSTATE_OFF = (byte)(0x00);
-            public const byte BARRIER_STYPE_NOT_SUPPORTED = (byte)(0);
-            public const byte BARRIER_STYPE_AUDIBLE = (byte)(1);
-            public const byte BARRIER_STYPE_VISUAL = (byte)(2);
+            public const byte BARRIER_SSTATE_ON = 0xFF;
+            public const byte BARRIER_SSTATE_OFF = 0x00;
+            public const byte BARRIER_STYPE_NOT_SUPPORTED = 0;
+            public const byte BARRIER_STYPE_AUDIBLE = 1;
+            public const byte BARRIER_STYPE_VISUAL = 2;
             /// <summary>
             /// The mask has 32 bytes, which is 256 bits, one bit for each of the 256 entries in
             /// BarrierSignalsType and BarrierSignalsState. For example, signal 10 is bit 2 of mask

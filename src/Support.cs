@@ -316,11 +316,11 @@ namespace PririZa
                     // totalsize ends as the file length in bytes; an empty file gives 0 and
                     // returns the initial value 0x1D0F.
                     totalsize += bytes_read;
-                    for (i = 0; i < (int)bytes_read; i++)
+                    for (i = 0; i < bytes_read; i++)
                     {
                         // The byte is XORed into the high half of the CRC, then shifted out one
                         // bit at a time.
-                        crc = (UInt16)(crc ^ (UInt16)(((UInt16)buffer[i]) << 8));
+                        crc = (UInt16)(crc ^ (buffer[i] << 8));
                         for (j = 0; j < 8; j++)
                         {
                             if ((crc & 0x8000) != 0)  /* if MSB of crc is 1 */
@@ -397,7 +397,7 @@ namespace PririZa
                     // The polynomial is applied when the data bit and the CRC top bit differ.
                     if (((data & sbit) != 0) ^ ((crc & 0x8000) != 0))
                     {
-                        crc = (UInt16)((UInt16)(crc << 1) ^ 0x1021);
+                        crc = (UInt16)((crc << 1) ^ 0x1021);
                     }
                     else
                     {

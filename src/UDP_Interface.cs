@@ -470,7 +470,6 @@ namespace PririZa
                         }
                         else
                         {
-                            string.Format("Got Unexpected packet:");
                             continue;
                         }
                     }
@@ -478,14 +477,12 @@ namespace PririZa
                     {
                         if (zcf.cmdClass == cmdClass)
                         {
-                            string.Format("Got Expected ACK packet:");
                             GlobalVars.ZWP_rx_pkt_len = rlen;
                             GlobalVars.ZWP_pkt_rx = true;
                             return rlen;
                         }
                         else
                         {
-                            string.Format("Got Unexpected packet:");
                             continue;
                         }
                     }
@@ -543,7 +540,6 @@ namespace PririZa
             }
             catch (Exception ex)
             {
-                string.Format("UDP_TxPacket EXCEPTION: {0}", ex.ToString());
             }
             return 0;
         }
@@ -1099,7 +1095,7 @@ namespace PririZa
                     if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding = 0;
                     GiveKA_Mutex();
-                    return (int)fv2.commandClassVersion;
+                    return fv2.commandClassVersion;
                 }
                 else if (UDP_RxPacket(GlobalVars.ZWP_rx_packet, 0x86, 0x14, false) != 0)
                 {
@@ -1107,7 +1103,7 @@ namespace PririZa
                     if (nodeID != RENLAREX_classcmd.BROADCAST_NODE_ID)
                         GlobalVars.ZDevices[node_index].Responding = 0;
                     GiveKA_Mutex();
-                    return (int)fv2.commandClassVersion;
+                    return fv2.commandClassVersion;
                 }
                 else
                 {
@@ -1172,7 +1168,7 @@ namespace PririZa
             {
                 if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
                 {
-                    Logit(string.Format("UDP_getManufacturerProprietaryGetMac : Error UDP_TxPacket()"));
+                    Logit("UDP_getManufacturerProprietaryGetMac : Error UDP_TxPacket()");
                     counter--;              // try again
                     if (counter <= 0)
                     {
@@ -1192,7 +1188,6 @@ namespace PririZa
                 else
                 {
                     Support.ByteArrayToStructure(GlobalVars.ZWP_rx_packet, ref rpmf, 10);
-                    int rlen = GlobalVars.ZWP_rx_pkt_len;
                     Logit(string.Format("MAC: {0:X2}-{1:X2}-{2:X2}-{3:X2}-{4:X2}-{5:X2}", rpmf.mac5, rpmf.mac4, rpmf.mac3, rpmf.mac2, rpmf.mac1, rpmf.mac0));
                     macaddress[0] = rpmf.mac5;
                     macaddress[1] = rpmf.mac4;
@@ -1257,7 +1252,7 @@ namespace PririZa
             {
                 if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
                 {
-                    Logit(string.Format("UDP_setManufacturerProprietarySetMac : Error UDP_TxPacket()"));
+                    Logit("UDP_setManufacturerProprietarySetMac : Error UDP_TxPacket()");
                     counter--;              // try again
                     if (counter <= 0)
                     {
@@ -1329,7 +1324,7 @@ namespace PririZa
             {
                 if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
                 {
-                    Logit(string.Format("UDP_setManufacturerProprietarySetStaticIP : Error UDP_TxPacket()"));
+                    Logit("UDP_setManufacturerProprietarySetStaticIP : Error UDP_TxPacket()");
                     counter--;              // try again
                     if (counter <= 0)
                     {
@@ -1389,7 +1384,7 @@ namespace PririZa
             {
                 if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
                 {
-                    Logit(string.Format("UDP_setManufacturerProprietarySetDHCP : Error UDP_TxPacket()"));
+                    Logit("UDP_setManufacturerProprietarySetDHCP : Error UDP_TxPacket()");
                     counter--;              // try again
                     if (counter <= 0)
                     {
@@ -1449,7 +1444,7 @@ namespace PririZa
             {
                 if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
                 {
-                    Logit(string.Format("UDP_setManufacturerProprietaryReboot : Error UDP_TxPacket()"));
+                    Logit("UDP_setManufacturerProprietaryReboot : Error UDP_TxPacket()");
                     counter--;              // try again
                     if (counter <= 0)
                     {
@@ -1570,7 +1565,7 @@ namespace PririZa
             {
                 if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
                 {
-                    Logit(string.Format("UDP_getManufacturerProprietarySetProgMode : Error UDP_TxPacket()"));
+                    Logit("UDP_getManufacturerProprietarySetProgMode : Error UDP_TxPacket()");
                     counter--;              // try again
                     if (counter <= 0)
                     {
@@ -1626,12 +1621,12 @@ namespace PririZa
 
             size = 10;
             size += Marshal.SizeOf(typeof(_RENLAREX_MANUFACTURER_PROPRIETARY_NODE_ID_GET_FRAME_));
-            counter = (int)rt_count;                 // max tries for each packet
+            counter = rt_count;                 // max tries for each packet
             do
             {
                 if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
                 {
-                    Logit(string.Format("UDP_getManufacturerProprietaryGetNodeID : Error UDP_TxPacket()"));
+                    Logit("UDP_getManufacturerProprietaryGetNodeID : Error UDP_TxPacket()");
                     counter--;              // try again
                     if (counter <= 0)
                     {
@@ -1651,7 +1646,6 @@ namespace PririZa
                 else
                 {
                     Support.ByteArrayToStructure(GlobalVars.ZWP_rx_packet, ref rmpr, 10);
-                    int rlen = GlobalVars.ZWP_rx_pkt_len;
                     nodeID = rmpr.nodeID;
                     if ((nodeID < 1) || (nodeID > GlobalVars.MAX_NODES))
                     {
@@ -1710,7 +1704,7 @@ namespace PririZa
             {
                 if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
                 {
-                    Logit(string.Format("UDP_getManufacturerProprietaryGetVersion : Error UDP_TxPacket()"));
+                    Logit("UDP_getManufacturerProprietaryGetVersion : Error UDP_TxPacket()");
                     counter--;              // try again
                     if (counter <= 0)
                     {
@@ -1730,7 +1724,6 @@ namespace PririZa
                 else
                 {
                     Support.ByteArrayToStructure(GlobalVars.ZWP_rx_packet, ref rmpr, 10);
-                    int rlen = GlobalVars.ZWP_rx_pkt_len;
                     Logit(string.Format("VERSION: {0:00}-{1:00}-{2:00}", rmpr.ver, rmpr.subver, rmpr.rev));
                     ver = rmpr.ver;
                     subver = rmpr.subver;
@@ -1785,7 +1778,7 @@ namespace PririZa
             {
                 if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
                 {
-                    Logit(string.Format("UDP_getManufacturerProprietaryGetDeviceType : Error UDP_TxPacket()"));
+                    Logit("UDP_getManufacturerProprietaryGetDeviceType : Error UDP_TxPacket()");
                     counter--;              // try again
                     if (counter <= 0)
                     {
@@ -1805,7 +1798,6 @@ namespace PririZa
                 else
                 {
                     Support.ByteArrayToStructure(GlobalVars.ZWP_rx_packet, ref rmpr, 10);
-                    int rlen = GlobalVars.ZWP_rx_pkt_len;
                     Logit(string.Format("DEVICE_TYPE: {0:X2}", rmpr.devtype));
                     devtype = rmpr.devtype;
                     GiveKA_Mutex();
@@ -1871,7 +1863,7 @@ namespace PririZa
             {
                 if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
                 {
-                    Logit(string.Format("UDP_setManufacturerProprietaryDeviceName() : Error UDP_TxPacket()"));
+                    Logit("UDP_setManufacturerProprietaryDeviceName() : Error UDP_TxPacket()");
                     counter--;              // try again
                     if (counter <= 0)
                     {
@@ -1889,7 +1881,7 @@ namespace PririZa
 
         public static Boolean UDP_getManufacturerProprietaryDeviceName(ref string devname)
         {
-            int rlen, i, size, counter, pos;
+            int i, size, counter, pos;
             _ZW_COMMAND_ZIP_PACKET_1byte_V2_FRAME_ ack_v2 = new _ZW_COMMAND_ZIP_PACKET_1byte_V2_FRAME_();
             _RENLAREX_MANUFACTURER_PROPRIETARY_DEVICE_NAME_GET_FRAME_ rmpgf = new _RENLAREX_MANUFACTURER_PROPRIETARY_DEVICE_NAME_GET_FRAME_();
             _RENLAREX_MANUFACTURER_PROPRIETARY_DEVICE_NAME_REPORT_FRAME_ rmpr = new _RENLAREX_MANUFACTURER_PROPRIETARY_DEVICE_NAME_REPORT_FRAME_();
@@ -1932,7 +1924,7 @@ namespace PririZa
             {
                 if (UDP_TxPacket(1, size, GlobalVars.ZWP_tx_packet) == 0)
                 {
-                    Logit(string.Format("UDP_getManufacturerProprietaryDeviceName : Error UDP_TxPacket()"));
+                    Logit("UDP_getManufacturerProprietaryDeviceName : Error UDP_TxPacket()");
                     counter--;              // try again
                     if (counter <= 0)
                     {
@@ -1952,14 +1944,13 @@ namespace PririZa
                 else
                 {
                     Support.ByteArrayToStructure(GlobalVars.ZWP_rx_packet, ref rmpr, 10);
-                    rlen = GlobalVars.ZWP_rx_pkt_len;
                     byte[] tembuf = new byte[33];
                     tembuf[0] = 0;
                     // A name that fills all 33 bytes has no terminating zero and is kept whole.
                     pos = 33;
                     for (i = 0; i < 33; i++)
                     {
-                        tembuf[i] = (byte)rmpr.devname[i];
+                        tembuf[i] = rmpr.devname[i];
                         if (tembuf[i] == 0)
                         {
                             pos = i;
