@@ -148,7 +148,7 @@ namespace PririZa
         }
         #endregion
 
-        #region "Rescan => called by timer event "
+        #region "Rescan => called by the search loop"
         public void Rescan()
         {
             // The extra newline in these messages combines with the writer's own line end to leave
@@ -165,7 +165,7 @@ namespace PririZa
         }
         #endregion
 
-        #region "UDP Funtions"
+        #region "UDP Functions"
         public static void UDP_CloseSocket2()
         {
             if (GlobalVars.UDP_socket != null)

@@ -116,10 +116,7 @@ namespace PririZa
 		public const byte MANUFACTURER_PROPRIETARY_HW_VER_SET                 = 0x24;
 		
 		public const byte MANUFACTURER_PROPRIETARY_NODE_SECURITY_GET          = 0x25;
-		/// <summary>
-		/// The misspelled name is used as written; renaming it would break every reference to it.
-		/// </summary>
-		public const byte MANUFACTURER_PROPRIETARY_NODE_SECUIRTY_REPORT       = 0x26;
+		public const byte MANUFACTURER_PROPRIETARY_NODE_SECURITY_REPORT       = 0x26;
 		
 		public const byte MANUFACTURER_PROPRIETARY_SIS_SET                    = 0x27;
 		

@@ -566,7 +566,7 @@ namespace PririZa
                     break;
                 #endregion Thermostat Setpoint
 
-                #region SWitch Color 
+                #region Switch Color
                 case (0x33):
                     variables = true;
                     functions = true;
